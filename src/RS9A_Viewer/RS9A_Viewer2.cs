@@ -1,0 +1,22 @@
+using System;
+using System.Windows.Forms;
+
+namespace RS9A_Viewer
+{
+    /// <summary>
+    /// Application entry point; runs frmMain on an STA thread as Windows Forms requires.
+    /// </summary>
+    static class RS9A_Viewer2
+    {
+        /// <summary>
+        /// 해당 응용 프로그램의 주 진입점입니다.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new frmMain());
+        }
+    }
+}

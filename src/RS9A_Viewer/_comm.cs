@@ -1,0 +1,16 @@
+using System.IO.Ports;
+using System.Windows.Forms;
+using nReg;
+
+namespace RS9A_Viewer
+{
+    /// <summary>
+    /// Holds connection state fields; not read by the form code.
+    /// </summary>
+    public class _comm
+    {
+        public bool IsConnectOK;
+        public string PortName;
+        public int Status;       
+    }
+}
