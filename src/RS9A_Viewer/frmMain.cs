@@ -122,6 +122,7 @@ namespace RS9A_Viewer
                         thread_rs232.Abort();
                 }
                 groupControl.Enabled = false;
+                IsConnectOk = false;
 
                 cmbRS232.Enabled = true;
             }
