@@ -158,8 +158,8 @@ namespace RS9A_Viewer
 
                     for(int nIdx=0;nIdx< _Periodic.Length; nIdx++)
                     {
-                        // Index [1] throws if a field has a name but no value, and the tick
-                        // handler has no catch around it.
+                        // A field with a name but no value is skipped, so its value stays empty.
+                        if (String_Split(' ', _Periodic[nIdx]).Length < 2) continue;
                         if(_Periodic[nIdx].Contains("VALUE ") == true) vlaue = String_Split(' ', _Periodic[nIdx])[1];
                         else if (_Periodic[nIdx].Contains("UNIT ") == true) unit = String_Split(' ', _Periodic[nIdx])[1];
                         else if (_Periodic[nIdx].Contains("ROU ") == true) plusMinus = String_Split(' ', _Periodic[nIdx])[1];
@@ -399,14 +399,19 @@ namespace RS9A_Viewer
             StreamWriter fsSW1;
             fsSW1 = new StreamWriter(fs1);
 
-            for (int i = 0; i < listLog.Items.Count; i++)
+            try
             {
-                fsSW1.WriteLine(listLog.Items[i]);
+                for (int i = 0; i < listLog.Items.Count; i++)
+                {
+                    fsSW1.WriteLine(listLog.Items[i]);
+                }
             }
-
-            // Closing the writer also closes the underlying FileStream; an exception in the loop
-            // leaves both open.
-            fsSW1.Close();
+            finally
+            {
+                // Closing the writer also closes the underlying FileStream, even after a failed
+                // write.
+                fsSW1.Close();
+            }
         }
     }
 }

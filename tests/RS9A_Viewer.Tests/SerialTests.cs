@@ -103,6 +103,10 @@ namespace RS9A_Viewer.Tests
                 pty.Reply("STATUS READY:VALUE 1.50:UNIT 1:ROU 0.15:rTime 0");
                 Assert.True(Ui.Pump(() => value.Text == "READY", 3000));
                 Assert.Equal("Status : READY\nrTime:0min", status.Text);
+
+                pty.Reply("STATUS NORMAL:VALUE :UNIT 1:ROU 0.15:rTime 5");  // a field with no value
+                Assert.True(Ui.Pump(() => status.Text == "Status : NORMAL\nrTime:5min", 3000));
+                Assert.Equal(" +- 0.15 Bq/m^3", value.Text);
             }
         }
 
