@@ -15,7 +15,7 @@ namespace RS9A_Viewer
         /// Counts ticks of tmRs232Receive since the last byte arrived; the receive thread resets it
         /// to 0 per byte and treats a count above 10 as the end of a reply.
         /// </summary>
-        int tmRs232 = 0;
+        int rs232QuietTicks = 0;
        
         private string PortName = "COM1";
         Thread thread_rs232;
@@ -133,7 +133,7 @@ namespace RS9A_Viewer
         {
             // Incremented on the UI thread and read and reset on the receive thread with no lock,
             // so the quiet-time count is approximate.
-            tmRs232++;
+            rs232QuietTicks++;
 
             // ReceiveFlag is set elsewhere once a full reply has been assembled; clearing it first
             // means each reply is handled once.
@@ -143,40 +143,40 @@ namespace RS9A_Viewer
 
                 string reString = nRS232.cRS232.RecString;
 
-                string status,serial,unit,rtime,vlaue,plusMinus;
+                string status,serial,unit,rtime,value,plusMinus;
 
                 // Fields missing from a reply stay empty, so a STATUS line without UNIT shows as
                 // Bq/m^3, since only "0" selects pCi/l.
-                status = serial = unit = rtime = vlaue = plusMinus = "";
+                status = serial = unit = rtime = value = plusMinus = "";
 
                 if(reString.Contains("STATUS "))
                 {
 
                     // A STATUS reply is a list of ':'-separated "NAME value" fields, e.g. "STATUS
                     // NORMAL:VALUE 1.2:ROU 0.3" gives status NORMAL, value 1.2, ROU 0.3.
-                    string[] _Periodic = String_Split(':', reString);
+                    string[] _Fields = String_Split(':', reString);
 
-                    for(int nIdx=0;nIdx< _Periodic.Length; nIdx++)
+                    for(int nIdx=0;nIdx< _Fields.Length; nIdx++)
                     {
                         // A field with a name but no value is skipped, so its value stays empty.
-                        if (String_Split(' ', _Periodic[nIdx]).Length < 2) continue;
-                        if(_Periodic[nIdx].Contains("VALUE ") == true) vlaue = String_Split(' ', _Periodic[nIdx])[1];
-                        else if (_Periodic[nIdx].Contains("UNIT ") == true) unit = String_Split(' ', _Periodic[nIdx])[1];
-                        else if (_Periodic[nIdx].Contains("ROU ") == true) plusMinus = String_Split(' ', _Periodic[nIdx])[1];
-                        else if (_Periodic[nIdx].Contains("rTime ") == true) rtime = String_Split(' ', _Periodic[nIdx])[1];
-                        else if (_Periodic[nIdx].Contains("STATUS ") == true) status = String_Split(' ', _Periodic[nIdx])[1];
+                        if (String_Split(' ', _Fields[nIdx]).Length < 2) continue;
+                        if(_Fields[nIdx].Contains("VALUE ") == true) value = String_Split(' ', _Fields[nIdx])[1];
+                        else if (_Fields[nIdx].Contains("UNIT ") == true) unit = String_Split(' ', _Fields[nIdx])[1];
+                        else if (_Fields[nIdx].Contains("ROU ") == true) plusMinus = String_Split(' ', _Fields[nIdx])[1];
+                        else if (_Fields[nIdx].Contains("rTime ") == true) rtime = String_Split(' ', _Fields[nIdx])[1];
+                        else if (_Fields[nIdx].Contains("STATUS ") == true) status = String_Split(' ', _Fields[nIdx])[1];
                     }
 
                     if(status == "NORMAL")
                     {
                         if(unit == "0")
                         {
-                            labReadValue.Text = string.Format("{0} +- {1} pCi/l\n", vlaue,plusMinus);
+                            labReadValue.Text = string.Format("{0} +- {1} pCi/l\n", value,plusMinus);
                             rbUnit0.Checked = true;
                         }
                         else
                         {
-                            labReadValue.Text = string.Format("{0} +- {1} Bq/m^3", vlaue, plusMinus);
+                            labReadValue.Text = string.Format("{0} +- {1} Bq/m^3", value, plusMinus);
                             rbUnit1.Checked = true;
                         }
                     }
@@ -242,7 +242,7 @@ namespace RS9A_Viewer
                                     // Head wraps to stay inside buf, so more than MaxBuffer unread
                                     // bytes overwrite the oldest.
                                     nRS232.cRS232.Head %= nRS232.cRS232.MaxBuffer;
-                                    tmRs232 = 0;
+                                    rs232QuietTicks = 0;
                                 }
                             }
 
@@ -251,7 +251,7 @@ namespace RS9A_Viewer
                             {
                                 // Calls the reply parser only after more than 10 timer ticks
                                 // without new bytes.
-                                if (tmRs232 > 10)
+                                if (rs232QuietTicks > 10)
                                 {
                                     nRS232.cRS232.Receive_Command_Control();
                                 }
