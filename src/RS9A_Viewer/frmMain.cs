@@ -143,11 +143,11 @@ namespace RS9A_Viewer
 
                 string reString = nRS232.cRS232.RecString;
 
-                string status,serial,unit,rtime,value,plusMinus;
+                string status,unit,rtime,value,plusMinus;
 
                 // Fields missing from a reply stay empty, so a STATUS line without UNIT shows as
                 // Bq/m^3, since only "0" selects pCi/l.
-                status = serial = unit = rtime = value = plusMinus = "";
+                status = unit = rtime = value = plusMinus = "";
 
                 if(reString.Contains("STATUS "))
                 {
@@ -182,7 +182,7 @@ namespace RS9A_Viewer
                     }
                     else
                     {
-                        labReadValue.Text = string.Format("READY");
+                        labReadValue.Text = "READY";
                     }
 
                     labStatus.Text = string.Format("Status : {0}\nrTime:{1}min", status,rtime);
@@ -196,15 +196,12 @@ namespace RS9A_Viewer
 
                 else if(reString.Contains("VERSION ") == true)
                 {
-                    string[] _verInfo = String_Split(' ', reString);
                 }
                 else if(reString.Contains("SERIAL_No ") == true)
                 {
-                    string[] _Serial = String_Split(' ', reString);
                 }
                 else if (reString.Contains("ERROR COMMAND") == true)
                 {
-                    string[] _Serial = String_Split(' ', reString);
                 }
 
                 // Replies are indented with a tab so they stand apart from the commands logged
@@ -367,13 +364,8 @@ namespace RS9A_Viewer
         }
         public static string[] String_Split(char inchar, string line)
         {
-            // Split takes a char array; the single slot is overwritten with the wanted separator.
-            char[] c = { ' ' };
-            c[0] = inchar;
-
             // RemoveEmptyEntries turns repeated separators into one, so "A  B" gives two parts.
-            string[] Value_String_row = line.Split(c, StringSplitOptions.RemoveEmptyEntries);
-            return (Value_String_row);
+            return line.Split(new char[] { inchar }, StringSplitOptions.RemoveEmptyEntries);
 
         }
         private void ComPort_Scan()
