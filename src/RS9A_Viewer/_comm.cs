@@ -1,7 +1,3 @@
-using System.IO.Ports;
-using System.Windows.Forms;
-using nReg;
-
 namespace RS9A_Viewer
 {
     /// <summary>

@@ -1,11 +1,4 @@
-using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
-using System.ComponentModel;
-using nReg;
-using System.Threading;
-using System.IO;
-using System.IO.Ports;
 
 
 namespace RS9A_Viewer
