@@ -6,7 +6,7 @@ namespace RS9A_Viewer
     /// <summary>
     /// Application entry point; runs frmMain on an STA thread as Windows Forms requires.
     /// </summary>
-    static class RS9A_Viewer2
+    static class Program
     {
         /// <summary>
         /// 해당 응용 프로그램의 주 진입점입니다.
